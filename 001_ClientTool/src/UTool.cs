@@ -44,6 +44,21 @@ namespace Client.Tool
         {
         }
 
+        /// <summary>
+        /// Reads the file version of iTunes.exe in the folder; "" and null when it holds none.
+        /// </summary>
+        private static void Reg_iTunesIstalled(string folder)
+        {
+            itunesVersionString = "";
+            itunesVersion = null;
+            if (File.Exists(folder + @"\iTunes.exe"))
+            {
+                FileVersionInfo info = FileVersionInfo.GetVersionInfo(folder + @"\iTunes.exe");
+                itunesVersionString = info.FileVersion;
+                itunesVersion = new Version(info.FileMajorPart, info.FileMinorPart, info.FileBuildPart, info.FilePrivatePart);
+            }
+        }
+
         // Properties
         public static string NewsiTunes
         {
@@ -261,14 +276,12 @@ namespace Client.Tool
                     case 0x3a:
                     case 0xc0:
                     case 0x19:
-                    case 0x1e:
                     case 0x23:
                     case 0x22:
                     case 0x25:
                     case 70:
                     case 0x37:
                     case 0x2c:
-                    case 0x3c:
                     case 0x39:
                     case 0x34:
                     case 90:

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows;
-using Client.Tool.CategoryUserControl;
 using Client.Tool.SysWebServices;
 
 namespace Client.Tool
