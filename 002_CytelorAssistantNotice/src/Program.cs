@@ -32,7 +32,7 @@ namespace Cytelor.Assistant.Notice
         /// 应用程序的主入口点。
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
             #region 系统初始化 
 
@@ -41,7 +41,6 @@ namespace Cytelor.Assistant.Notice
             WindowsPrincipal wp = new WindowsPrincipal(WindowsIdentity.GetCurrent());
             var commandLineArgs = Environment.CommandLine;
 
-            var args = Environment.GetCommandLineArgs();
             if (args.Length == 0)         //当调用参数为空时
             {
                 return;
