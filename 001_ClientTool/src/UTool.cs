@@ -51,9 +51,10 @@ namespace Client.Tool
         {
             itunesVersionString = "";
             itunesVersion = null;
-            if (File.Exists(folder + @"\iTunes.exe"))
+            string exePath = folder + @"\iTunes.exe";
+            if (File.Exists(exePath))
             {
-                FileVersionInfo info = FileVersionInfo.GetVersionInfo(folder + @"\iTunes.exe");
+                FileVersionInfo info = FileVersionInfo.GetVersionInfo(exePath);
                 itunesVersionString = info.FileVersion;
                 itunesVersion = new Version(info.FileMajorPart, info.FileMinorPart, info.FileBuildPart, info.FilePrivatePart);
             }
