@@ -45,6 +45,8 @@ namespace Tests
             Assert.Equal("", UTool.iTunesVersionString);
             Assert.Null(UTool.iTunesVersion);
             Assert.Equal("", UTool.iTunesDllPath);
+            Directory.CreateDirectory(Path.Combine(folder, "5.0.4.31"));
+            Assert.Equal(folder + "/5.0.4.31", UTool.AppFolder);
         }
 
         [Fact]

@@ -78,7 +78,7 @@ namespace Client.Tool
                 if (!File.Exists(filePath))
                 {
                     filePath = string.Format("{0}/{1}", iTunesFolder, "5.0.4.31");
-                    if (!File.Exists(filePath))
+                    if (!Directory.Exists(filePath))
                     {
                         filePath = string.Format("{0}/{1}", iTunesFolder, iTunesVersionString.Trim());
                     }

@@ -104,7 +104,7 @@ namespace Cytelor.Assistant.Notice
             {
                 return;
             }
-            IntPtr childC = GetWindow(main_c, GW_HWNDNEXT);
+            IntPtr childC = main_c;
             if (childC == IntPtr.Zero)
             {
                 childC = main_c;
