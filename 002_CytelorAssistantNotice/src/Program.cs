@@ -96,8 +96,6 @@ namespace Cytelor.Assistant.Notice
         //向窗口发送数据的方法
         public static void SendMsgToWindow(string dataUsbId)
         {
-            //2表示，获得找到的窗口在Z序中的下一个窗口
-            const int GW_HWNDNEXT = 2;
             IntPtr main_c = FindWindow(null, "奶糖游戏手机连接提示"); //按窗口标题找到需要接受消息的窗体
             // With no window of that title, the identifier is dropped.
             if (main_c == IntPtr.Zero)
@@ -105,10 +103,6 @@ namespace Cytelor.Assistant.Notice
                 return;
             }
             IntPtr childC = main_c;
-            if (childC == IntPtr.Zero)
-            {
-                childC = main_c;
-            }
 
             byte[] sarr = System.Text.Encoding.Default.GetBytes(dataUsbId);
             int len = sarr.Length;
