@@ -13,6 +13,6 @@ namespace Client.Tool
         /// Declared private with no caller in this class, so it cannot be used from outside.
         /// </summary>
         [DllImport("shell32.dll")]
-        private static extern bool SHGetSpecialFolderPath(System.IntPtr intptr_0, [Out] System.Text.StringBuilder stringBuilder_0, int int_0, bool bool_0);
+        private static extern bool SHGetSpecialFolderPath(IntPtr hwndOwner, [Out] StringBuilder lpszPath, int nFolder, bool fCreate);
     }
 }
