@@ -14,7 +14,6 @@ namespace Client.Tool
 {
     public partial class UTool
     {
-        // Fields
         private static string itunesFolder;
         /// <summary>
         /// Not used by any member in this part of the class.
@@ -60,7 +59,6 @@ namespace Client.Tool
             }
         }
 
-        // Properties
         public static string NewsiTunes
         {
             get
@@ -99,44 +97,44 @@ namespace Client.Tool
         {
             get
             {
-                List<string> list = new List<string>(new string[] { "a", "b", "c", "d", "e", "f", "g", "h", "i", "j", "k", "l", "m", "n", "o", "p", "q", "r", "s", "t", "u", "v", "w", "x", "y", "z" });
-                string str = string.Empty;
-                List<string> list2 = new List<string>(new string[] { "4.02.3.1", "5.04.1.31" });
-                if (new Version(iTunesVersionString) > new Version(list2[0]))
+                List<string> letters = new List<string>(new string[] { "a", "b", "c", "d", "e", "f", "g", "h", "i", "j", "k", "l", "m", "n", "o", "p", "q", "r", "s", "t", "u", "v", "w", "x", "y", "z" });
+                string prefix = string.Empty;
+                List<string> baseVersions = new List<string>(new string[] { "4.02.3.1", "5.04.1.31" });
+                if (new Version(iTunesVersionString) > new Version(baseVersions[0]))
                 {
-                    Version version = new Version(iTunesVersionString);
-                    Version version2 = new Version(list2[1]);
+                    Version installedVersion = new Version(iTunesVersionString);
+                    Version baseVersion = new Version(baseVersions[1]);
                     Random random = new Random();
                     // OSBit is -1 on an undetected system, leaving the prefix empty.
                     if (OSBit == 0)
                     {
-                        str = "x86_";
+                        prefix = "x86_";
                     }
                     else if (OSBit == 1)
                     {
-                        str = "x64_";
+                        prefix = "x64_";
                     }
                     do
                     {
-                        foreach (string str2 in list)
+                        foreach (string first in letters)
                         {
-                            foreach (string str3 in list)
+                            foreach (string second in letters)
                             {
-                                string str4 = str + str2 + str3;
+                                string revision = prefix + first + second;
                                 // Version parsing throws FormatException when the fourth part
                                 // holds letters such as "x86_aa".
-                                if (new Version(version2.Major + "." + version2.Minor + "." + version2.Build + "." + str4) > version)
+                                if (new Version(baseVersion.Major + "." + baseVersion.Minor + "." + baseVersion.Build + "." + revision) > installedVersion)
                                 {
                                     // Replaces the prefix with "x" plus a random number in
                                     // 8808..9186 (0x2268 inclusive to 0x23e3 exclusive).
-                                    str = "x" + random.Next(0x2268, 0x23e3) + "_";
+                                    prefix = "x" + random.Next(0x2268, 0x23e3) + "_";
                                 }
                             }
                         }
                     }
-                    while (new Version(version2.Major + "." + version2.Minor + "." + version2.Build + "." + str) < version);
+                    while (new Version(baseVersion.Major + "." + baseVersion.Minor + "." + baseVersion.Build + "." + prefix) < installedVersion);
                 }
-                return str;
+                return prefix;
             }
         }
 
@@ -202,15 +200,15 @@ namespace Client.Tool
         {
             get
             {
-                // Starts at 0, and every step only shifts left, so num stays 0 and the switch
+                // Starts at 0, and every step only shifts left, so bits stays 0 and the switch
                 // matches no case.
-                uint num = 0;
+                uint bits = 0;
                 if (oSBit != 0)
                 {
                     return oSBit;
                 }
                 // Only the names are inspected; environment variables are never read.
-                List<string> list = new List<string> {
+                List<string> variableNames = new List<string> {
                     "ProgramFiles(x86)",
                     "CommonProgramFiles(x86)",
                     "CommonProgramW6432",
@@ -218,29 +216,29 @@ namespace Client.Tool
                     "ProgramFiles",
                     "CommonProgramFiles"
                 };
-                foreach (string name in list)
+                foreach (string name in variableNames)
                 {
                     if (name.ToLower().Contains("x86"))
                     {
-                        num <<= 1;
+                        bits <<= 1;
                     }
                     else if (name.ToLower().Contains("x64"))
                     {
-                        num <<= 2;
+                        bits <<= 2;
                     }
                     else if (name.ToLower().Contains("w6432"))
                     {
-                        num <<= 4;
+                        bits <<= 4;
                     }
                     else
                     {
-                        num <<= 5;
+                        bits <<= 5;
                     }
                 }
                 // Set before the switch so an unmatched value caches -1, which is nonzero and
                 // stops the check from running again.
                 oSBit = -1;
-                switch (num)
+                switch (bits)
                 {
                     case 11:
                     case 12:
@@ -328,16 +326,16 @@ namespace Client.Tool
         {
             get
             {
-                string str = Path.GetRandomFileName();
-                str = str.Replace(".", "");
-                string str2 = Path.GetTempPath() + @"ApplePhotoTransfer\iTunesTempForAndroid\" + str + @"\";
-                if (Directory.Exists(str2))
+                string folderName = Path.GetRandomFileName();
+                folderName = folderName.Replace(".", "");
+                string folderPath = Path.GetTempPath() + @"ApplePhotoTransfer\iTunesTempForAndroid\" + folderName + @"\";
+                if (Directory.Exists(folderPath))
                 {
                     // Directory.Delete without recursion throws if the folder is not empty.
-                    Directory.Delete(str2);
+                    Directory.Delete(folderPath);
                 }
-                Directory.CreateDirectory(str2);
-                return (str2 + str);
+                Directory.CreateDirectory(folderPath);
+                return (folderPath + folderName);
             }
         }
     }
