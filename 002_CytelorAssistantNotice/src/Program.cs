@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Nt.Mobile;
 using System.Threading;
 using System.Drawing;
-using System.Security.Principal;
 using System.Runtime.InteropServices;
 
 namespace Cytelor.Assistant.Notice
@@ -38,8 +37,6 @@ namespace Cytelor.Assistant.Notice
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            WindowsPrincipal wp = new WindowsPrincipal(WindowsIdentity.GetCurrent());
-            var commandLineArgs = Environment.CommandLine;
 
             if (args.Length == 0)         //当调用参数为空时
             {
@@ -96,13 +93,12 @@ namespace Cytelor.Assistant.Notice
         //向窗口发送数据的方法
         public static void SendMsgToWindow(string dataUsbId)
         {
-            IntPtr main_c = FindWindow(null, "奶糖游戏手机连接提示"); //按窗口标题找到需要接受消息的窗体
+            IntPtr noticeWindow = FindWindow(null, "奶糖游戏手机连接提示"); //按窗口标题找到需要接受消息的窗体
             // With no window of that title, the identifier is dropped.
-            if (main_c == IntPtr.Zero)
+            if (noticeWindow == IntPtr.Zero)
             {
                 return;
             }
-            IntPtr childC = main_c;
 
             byte[] sarr = System.Text.Encoding.Default.GetBytes(dataUsbId);
             int len = sarr.Length;
@@ -115,7 +111,7 @@ namespace Cytelor.Assistant.Notice
             // Encoding.Default, the same ANSI code page the marshaller uses, so "ab" gives 2 bytes
             // and cbData 3.
             cds1.cbData = len + 1;       //cbData数据大小 
-            SendMessage(childC, WM_COPYDATA, 0, ref cds1);
+            SendMessage(noticeWindow, WM_COPYDATA, 0, ref cds1);
         }
 
         //创建互斥锁
