@@ -10,12 +10,12 @@ namespace Client.Tool
     /// </summary>
     public class WebServiceProvider
     {
-        public static Client.Tool.SysWebServices.SystemBaseInfo baseinfo;
-        private static List<Client.Tool.SysWebServices.HardwareInfo> modelList;
+        public static SystemBaseInfo baseinfo;
+        private static List<HardwareInfo> modelList;
         /// <summary>
         /// One AppModule instance shared by all callers.
         /// </summary>
-        private static Client.Tool.SysWebServices.AppModule module = new Client.Tool.SysWebServices.AppModule();
+        private static AppModule module = new AppModule();
         
     }
 }
