@@ -19,8 +19,6 @@ namespace Cytelor.Assistant.Notice
         private static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
         [DllImport("user32.dll", EntryPoint = "FindWindowEx")]
         private static extern IntPtr FindWindowEx(IntPtr hwndParent, IntPtr hwndChildAfter, string lpszClass, string lpszWindow);
-        [DllImport("user32.dll", EntryPoint = "GetWindow")]
-        private static extern IntPtr GetWindow(IntPtr hWnd, int wCmd);
         //该dll函数的功能是向创建好的窗体中传递消息，SendMessage(c, WM_COPYDATA, 0 , ref cds1);
         [DllImport("User32.dll", EntryPoint = "SendMessage")]
         private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, ref COPYDATASTRUCT lParam);
