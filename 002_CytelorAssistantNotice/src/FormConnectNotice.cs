@@ -10,8 +10,6 @@ namespace Cytelor.Assistant.Notice
     /// </summary>
     public class FormConnectNotice : Form
     {
-        //定义copydata常数值
-        const int WM_COPYDATA = 0x004A;
         private Label labelNotice = new Label();
 
         public FormConnectNotice(string connId)
@@ -33,7 +31,7 @@ namespace Cytelor.Assistant.Notice
 
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == WM_COPYDATA)
+            if (m.Msg == Program.WM_COPYDATA)
             {
                 var cds = (COPYDATASTRUCT)Marshal.PtrToStructure(m.LParam, typeof(COPYDATASTRUCT));
                 if (cds.dwData == (IntPtr)100)

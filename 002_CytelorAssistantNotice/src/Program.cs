@@ -10,7 +10,7 @@ namespace Cytelor.Assistant.Notice
     static class Program
     {
         //定义copydata常数值
-        const int WM_COPYDATA = 0x004A;
+        internal const int WM_COPYDATA = 0x004A;
         //创建一个互斥量，此互斥量是实现open form的关键 
         static Mutex mutex;
 
